@@ -13,8 +13,10 @@ namespace CodeToCode.Tests
     {
         const int Config0 = 0x2F5A, Config1 = 0x03A7;
 
-        static T Get<T>(Form1 form, string name) =>
-            (T)typeof(Form1).GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(form);
+        static FieldInfo Field(string name) =>
+            typeof(Form1).GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+
+        static T Get<T>(Form1 form, string name) => (T)Field(name).GetValue(form);
 
         static void Call(Form1 form, string name, params object[] args) =>
             typeof(Form1).GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, args);
@@ -57,14 +59,14 @@ namespace CodeToCode.Tests
 
         static string Header(int[] d) => new string(d.Take(16).Where(v => v != 0).Select(v => (char)v).ToArray());
         static int Word(int[] d, int at) => d[at] << 8 | d[at + 1];
-        static int RomWord(int[] d, int w) => d[0x71 + 2 * w] << 8 | d[0x70 + 2 * w];
+        static IEnumerable<int> RomWords(int[] d, int count) => Enumerable.Range(0, count).Select(w => d[0x71 + 2 * w] << 8 | d[0x70 + 2 * w]);
         static string Tail(byte[] file) => new string(file.Skip(file.Length - 6).Select(b => (char)b).ToArray());
 
         static void Read(Form1 form, byte[] input)
         {
             string path = Path.GetTempFileName();
             File.WriteAllBytes(path, input);
-            typeof(Form1).GetField("_IsTranCode", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, input[input.Length - 6] == '@');
+            Field("_IsTranCode").SetValue(form, input[input.Length - 6] == '@');
             using (var stream = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                 Call(form, "readmask", stream);
             File.Delete(path);
@@ -108,7 +110,7 @@ namespace CodeToCode.Tests
             Assert.Equal(0x219A, Word(d, 0x50));
             Assert.Equal(0x1C07, Word(d, 0x52));
             Assert.Equal(sourceChecksum, Word(d, 0x54));
-            Assert.Equal(Enumerable.Range(0, 0xFF0).Select(w => w < 0xB00 ? Rom(w) : 0), Enumerable.Range(0, 0xFF0).Select(w => RomWord(d, w)));
+            Assert.Equal(Enumerable.Range(0, 0xFF0).Select(w => w < 0xB00 ? Rom(w) : 0), RomWords(d, 0xFF0));
             Assert.Equal("@83TSC", Tail(output));
             Assert.Equal(0x2050 + 6, output.Length);
 
@@ -131,7 +133,7 @@ namespace CodeToCode.Tests
             Assert.Equal("FM8PU83M", Header(d));
             Assert.Equal(Decode(s, 0xD9).Skip(0x50).Take(4), d.Skip(0x50).Take(4));
             Assert.Equal(firstChecksum, Word(d, 0x54));
-            Assert.Equal(Enumerable.Range(0, 0xB00).Select(Rom), Enumerable.Range(0, 0xB00).Select(w => RomWord(d, w)));
+            Assert.Equal(Enumerable.Range(0, 0xB00).Select(Rom), RomWords(d, 0xB00));
             Assert.Equal("@83TMC", Tail(m));
 
             chips.SelectedIndex = 2;
@@ -149,7 +151,7 @@ namespace CodeToCode.Tests
             Assert.Equal("FM8PC71AM", Header(d));
             Assert.Equal(Config0, Word(d, 0x50));
             Assert.Equal(Config1, Word(d, 0x52));
-            Assert.Equal(Enumerable.Range(0, 0xFF0).Select(Rom), Enumerable.Range(0, 0xFF0).Select(w => RomWord(d, w)));
+            Assert.Equal(Enumerable.Range(0, 0xFF0).Select(Rom), RomWords(d, 0xFF0));
             Assert.Equal(0x25, output[0x2050]);
             Assert.Equal("@71TMC", Tail(output));
         }
