@@ -553,7 +553,7 @@ namespace CodeToCode
                     }
 
                     WriteFile.WriteByte(Function2.calculation.encode(((compiler_ver >> 24) & 0xFF), loc1 + type));
-                    loc1 = Function2.calculation.get_check((compiler_ver >> 24), loc1);
+                    loc1 = Function2.calculation.get_check(((compiler_ver >> 24) & 0xFF), loc1);
                     WriteFile.WriteByte(Function2.calculation.encode(((compiler_ver >> 16) & 0xFF), loc1 + type));
                     loc1 = Function2.calculation.get_check(((compiler_ver >> 16) & 0xFF), loc1);
                     WriteFile.WriteByte(Function2.calculation.encode(((compiler_ver >> 8) & 0xFF), loc1 + type));

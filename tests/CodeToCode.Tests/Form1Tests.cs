@@ -34,7 +34,7 @@ namespace CodeToCode.Tests
             file.Add(0x12); file.Add(0x34);
             foreach (int v in new[] { 0x01, 0x02, 0x03 }) put(v);
             while (file.Count < 0x20) put(0);
-            foreach (int v in new[] { 0, 0, 1, 5, 0, 0, 2, 1 }) put(v);
+            foreach (int v in new[] { 0x81, 0, 1, 5, 0, 0, 2, 1 }) put(v);
             while (file.Count < 0x30) put(0);
             foreach (int v in new[] { Config0 >> 8, Config0 & 0xFF, Config1 >> 8, Config1 & 0xFF }) put(v);
             while (file.Count < 0x70) put(0);
