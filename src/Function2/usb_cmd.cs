@@ -715,9 +715,7 @@ namespace Function2
 
         public static byte[] N_W_ROM_Code(byte adr_L, byte adr_H, byte length,byte[] buf)
         {
-            // The sub-command byte 0x04 is the same one W_ROM_Code uses, so both methods produce
-            // identical packets for the same arguments.
-            byte[] buff = new byte[] { 0x00, 0x58, 0x04, adr_L, adr_H, length };
+            byte[] buff = new byte[] { 0x00, 0x58, 0x29, adr_L, adr_H, length };
             int add_1 = buff.Length;
             Array.Resize(ref buff, buff.Length + buf.Length);
             buf.CopyTo(buff, add_1);
