@@ -85,7 +85,7 @@ namespace CodeToCode
                 {
                     System.IO.FileInfo lcs_Fileinfo = new FileInfo(OpFile.FileName);
                     cs_FileStream = new FileStream(OpFile.FileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
-                    cs_FileStream.Seek(cs_FileStream.Length - 6, SeekOrigin.Begin);
+                    cs_FileStream.Seek(Math.Max(cs_FileStream.Length - 6, 0), SeekOrigin.Begin);
                     char readlast6byte = (char)cs_FileStream.ReadByte();
                     _IsTranCode = false;
                     if (readlast6byte == '@')
@@ -1411,24 +1411,26 @@ namespace CodeToCode
             {
                 string file_name = save.FileName;
                 System.IO.FileInfo lcs_Fileinfo = new FileInfo(file_name);
-                FileStream WriteFile = new FileStream(file_name, FileMode.Create, FileAccess.Write, FileShare.ReadWrite);
-                if (chip_id == "FM8PC71A")
+                using (FileStream WriteFile = new FileStream(file_name, FileMode.Create, FileAccess.Write, FileShare.ReadWrite))
                 {
-                    AddData = new byte[0x13E0];
-                    Array.Clear(AddData, 0, 0x13E0);
-                    Search_PXTMLB();                    
-                    if (Search_sleep())
+                    if (chip_id == "FM8PC71A")
+                    {
+                        AddData = new byte[0x13E0];
+                        Array.Clear(AddData, 0, 0x13E0);
+                        Search_PXTMLB();                    
+                        if (Search_sleep())
+                        {
+                            EncodeFile(WriteFile);
+                            WriteFile.Close();
+                            MessageBox.Show("Save as File ok.");
+                        }
+                    }
+                    else
                     {
                         EncodeFile(WriteFile);
                         WriteFile.Close();
                         MessageBox.Show("Save as File ok.");
                     }
-                }
-                else
-                {
-                    EncodeFile(WriteFile);
-                    WriteFile.Close();
-                    MessageBox.Show("Save as File ok.");
                 }
                 
             }
